@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Controls;
+using System.Windows;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.Diagnostics;
+using System.Windows.Threading;
+using System.Runtime.CompilerServices;
+
+using IPManager;
+
+namespace HelpMe_4._0
+{
+	public partial class WindowsUpdate
+	{
+		public WindowsUpdate()
+		{
+			InitializeComponent();
+		}
+
+		private void Back_Click(object sender, RoutedEventArgs e)
+		{
+		}
+
+		private void WindowsUpdate_Click(object sender, RoutedEventArgs e)
+		{
+            // Handing the address to Process.Start lets the shell open it in the user's default
+            // browser instead of inside this page's frame.
+            Process.Start("http://update.microsoft.com/microsoftupdate");
+		}
+		
+
+        public void ProcessDone(object s, EventArgs e)
+        {
+            
+        }
+	}
+}
