@@ -7,8 +7,6 @@ using System.Diagnostics;
 using System.Windows.Threading;
 using System.Runtime.CompilerServices;
 
-using IPManager;
-
 namespace HelpMe_4._0
 {
 	public partial class WindowsUpdate

@@ -1,0 +1,22 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace HelpMe_4._0
+{
+    /// <summary>
+    /// Interaction logic for ComputerJ2.xaml
+    /// </summary>
+    public partial class ComputerJ2 : Page
+    {
+        public ComputerJ2()
+        {
+            this.InitializeComponent();
+        }
+
+        private void Back_Click(object sender, RoutedEventArgs e)
+        {
+            this._mainFrame.NavigationService.Navigate(new Uri("MainWindow2.xaml", UriKind.Relative));
+        }
+    }
+}
