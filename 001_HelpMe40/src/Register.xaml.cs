@@ -69,16 +69,9 @@ namespace HelpMe_4._0
         /// </summary>
         private void Activate(object sender, RoutedEventArgs e)
         {
-            string licenseKey = license.Activate(SerialTextbox.Text);
-            LicenseFile file = new LicenseFile();
-            file.FromXmlString(licenseKey);
-            //Save license
-            file.Save("license.lic");
-            //Use the license
-            LicenseValidationInfo licensing = new LicenseValidationInfo();
-            licensing.LicenseFile = file;
-            license = ExtendedLicenseManager.GetLicense(typeof(MainWindow), this, licensing);
-            MessageBox.Show("Product Activated");
+            // The string overload shows a refused activation as a message rather than letting it
+            // end the program.
+            Activate(SerialTextbox.Text);
         }
 
         private void Validate_Click(object sender, RoutedEventArgs e)
