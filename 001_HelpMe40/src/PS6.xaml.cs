@@ -1,0 +1,27 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace HelpMe_4._0
+{
+    /// <summary>
+    /// Interaction logic for PS6.xaml
+    /// </summary>
+    public partial class PS6 : Page
+    {
+        public PS6()
+        {
+            this.InitializeComponent();
+        }
+
+        private void Back_Click(object sender, RoutedEventArgs e)
+        {
+            this._mainFrame.NavigationService.Navigate(new Uri("PS5.xaml", UriKind.Relative));
+        }
+
+        private void Next_Click(object sender, RoutedEventArgs e)
+        {
+            this._mainFrame.NavigationService.Navigate(new Uri("ComputerSafety2.xaml", UriKind.Relative));
+        }
+    }
+}
