@@ -23,7 +23,7 @@ namespace HelpMe_4._0
 
         private void Close_Click(object sender, RoutedEventArgs e)
         {
-
+            Window.GetWindow(this).Close();
         }
         private void button4_Click(object sender, RoutedEventArgs e)
         {

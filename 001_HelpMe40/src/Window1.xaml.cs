@@ -29,6 +29,7 @@ namespace HelpMe_4._0
 
         private void Close_Click(object sender, RoutedEventArgs e)
         {
+            Window.GetWindow(this).Close();
         }
 
         public void ProcessDone(object s, System.EventArgs e)

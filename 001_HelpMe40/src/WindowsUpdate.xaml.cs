@@ -18,6 +18,7 @@ namespace HelpMe_4._0
 
 		private void Back_Click(object sender, RoutedEventArgs e)
 		{
+			this._mainFrame.NavigationService.Navigate(new Uri("Window2.xaml", UriKind.Relative));
 		}
 
 		private void WindowsUpdate_Click(object sender, RoutedEventArgs e)
