@@ -16,7 +16,7 @@ namespace HelpMe_4._0
         }
 
         /// <summary>
-        /// Next and Back both load PS4.xaml, shown inside this page's own _mainFrame.
+        /// Next loads PS4.xaml, shown inside this page's own _mainFrame.
         /// </summary>
         private void Next_Click(object sender, RoutedEventArgs e)
         {
@@ -24,13 +24,13 @@ namespace HelpMe_4._0
         }
 
         /// <summary>
-        /// This goes to the PS4 page.
+        /// This goes back to the previous page.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void Back_Click(object sender, RoutedEventArgs e)
         {
-            this._mainFrame.NavigationService.Navigate(new Uri("PS4.xaml", UriKind.Relative));
+            this._mainFrame.NavigationService.Navigate(new Uri("ComputerSafety2.xaml", UriKind.Relative));
         }
     }
 }
