@@ -241,7 +241,7 @@ namespace HelpMe_4._0
 		/// </summary>
 		private void Safemode_Click(object sender, RoutedEventArgs e)
 		{
-			string messageBoxText = " To access the recovery manager in post XP computers follow these directions. To restore your computer you need to turn it off. 1.) Hold down the F18 key when you turn on the computer. 2.) At the advance boot menu, select Repair my Computer. 3.) When the menu come up their should be a recovery option at the bottom under command prompt.  4.) Follow the wizard. This should take a few hours (1-3 hours) to complete.* Please Note that this only works if the recovery partition has not been damaged, and some brands might not have recovery partitions.";
+			string messageBoxText = " To access the recovery manager in post XP computers follow these directions. To restore your computer you need to turn it off. 1.) Hold down the F8 key when you turn on the computer. 2.) At the advance boot menu, select Repair my Computer. 3.) When the menu come up their should be a recovery option at the bottom under command prompt.  4.) Follow the wizard. This should take a few hours (1-3 hours) to complete.* Please Note that this only works if the recovery partition has not been damaged, and some brands might not have recovery partitions.";
 			string caption = "HP System Restore";
 			MessageBoxButton button = MessageBoxButton.OK;
 			MessageBoxImage icon = MessageBoxImage.Asterisk;
