@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Diagnostics;
+using System.ComponentModel;
 using System.IO;
 
 namespace HelpMe_4._0
@@ -34,10 +35,17 @@ namespace HelpMe_4._0
        
         private void Update_Click(object sender, RoutedEventArgs e)
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo("wyUpdate.exe");          
+            ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wyUpdate.exe"));          
             Process processUpdate = new Process();
             processUpdate.StartInfo = startInfo;
-            processUpdate.Start();
+            try
+            {
+                processUpdate.Start();
+            }
+            catch (Win32Exception exp)
+            {
+                MessageBox.Show(exp.Message);
+            }
         }
 
         private void Helpmeweb_Click(object sender, RoutedEventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.IO;
@@ -69,13 +70,20 @@ namespace HelpMe_4._0
             if (MessageBox.Show(message, caption, buttons, icon) == MessageBoxResult.Yes)
 
             {
-                // This path is relative to the working directory too. With the Framework's default
+                // This path is resolved against the executable's folder. With the Framework's default
                 // shell execution, the .ppsx opens in whatever program is associated with it. A
-                // missing file or no association makes Start throw, and nothing here catches it.
-                ProcessStartInfo nStartInfo = new ProcessStartInfo("Files\\Power Points\\HelpMe-VirusScan1.ppsx");
+                // missing file or no association makes Start throw, and its message is shown.
+                ProcessStartInfo nStartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\HelpMe-VirusScan1.ppsx"));
                 Process nProcess = new Process();
                 nProcess.StartInfo = nStartInfo;
-                nProcess.Start();
+                try
+                {
+                    nProcess.Start();
+                }
+                catch (Win32Exception exp)
+                {
+                    MessageBox.Show(exp.Message);
+                }
             }
             else
 
@@ -95,10 +103,17 @@ namespace HelpMe_4._0
                 MessageBoxImage icon = MessageBoxImage.Asterisk;
                 if (MessageBox.Show(message, caption, buttons, icon) == MessageBoxResult.Yes)
                 {
-                    ProcessStartInfo nStartInfo = new ProcessStartInfo("Files\\Power Points\\HelpMe-Recovery1.ppsx");
+                    ProcessStartInfo nStartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\HelpMe-Recovery1.ppsx"));
                     Process nProcess = new Process();
                     nProcess.StartInfo = nStartInfo;
-                    nProcess.Start();
+                    try
+                    {
+                        nProcess.Start();
+                    }
+                    catch (Win32Exception exp)
+                    {
+                        MessageBox.Show(exp.Message);
+                    }
                 }
                 else
                 {
@@ -117,10 +132,17 @@ namespace HelpMe_4._0
         {
             if (File.Exists("license.lic") == true)
             {
-                ProcessStartInfo nStartInfo = new ProcessStartInfo("Files\\Power Points\\HelpMe-Safety1.ppsx");
+                ProcessStartInfo nStartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\HelpMe-Safety1.ppsx"));
                 Process nProcess = new Process();
                 nProcess.StartInfo = nStartInfo;
-                nProcess.Start(); 
+                try
+                {
+                    nProcess.Start();
+                }
+                catch (Win32Exception exp)
+                {
+                    MessageBox.Show(exp.Message);
+                }
             }
             else
             {
@@ -148,10 +170,17 @@ namespace HelpMe_4._0
             MessageBoxImage icon = MessageBoxImage.Asterisk;
             if (MessageBox.Show(message, caption, buttons, icon) == MessageBoxResult.Yes)
             {
-                ProcessStartInfo nStartInfo = new ProcessStartInfo("Files\\Power Points\\HelpMe-FakeAV1.ppsx");
+                ProcessStartInfo nStartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\HelpMe-FakeAV1.ppsx"));
                 Process nProcess = new Process();
                 nProcess.StartInfo = nStartInfo;
-                nProcess.Start(); 
+                try
+                {
+                    nProcess.Start();
+                }
+                catch (Win32Exception exp)
+                {
+                    MessageBox.Show(exp.Message);
+                }
             }
             else
             {
@@ -166,10 +195,17 @@ namespace HelpMe_4._0
         /// </summary>
         private void SameMode_Click(object sender, RoutedEventArgs e)
         {
-            ProcessStartInfo nStartInfo = new ProcessStartInfo("Files\\Power Points\\HelpMe-Safe Mode1.ppsx");
+            ProcessStartInfo nStartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\HelpMe-Safe Mode1.ppsx"));
             Process nProcess = new Process();
             nProcess.StartInfo = nStartInfo;
-            nProcess.Start(); 
+            try
+            {
+                nProcess.Start();
+            }
+            catch (Win32Exception exp)
+            {
+                MessageBox.Show(exp.Message);
+            }
         }
 
         private void youtube_Click(object sender, RoutedEventArgs e)

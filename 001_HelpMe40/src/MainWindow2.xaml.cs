@@ -245,12 +245,19 @@ namespace HelpMe_4._0
 
         private void Update_Click1(object sender, RoutedEventArgs e)
         {
-            // Started by file name alone, so wyUpdate.exe must be found in the working directory
-            // or on the search path. If it is missing, Start throws and nothing here catches it.
-            ProcessStartInfo p = new ProcessStartInfo("wyUpdate.exe");
+            // wyUpdate.exe must be found in the executable's folder. If it is missing, Start
+            // throws and its message is shown.
+            ProcessStartInfo p = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wyUpdate.exe"));
             Process proc = new Process();
             proc.StartInfo = p;
-            proc.Start();
+            try
+            {
+                proc.Start();
+            }
+            catch (Win32Exception exp)
+            {
+                MessageBox.Show(exp.Message);
+            }
 
         }
 

@@ -4,6 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Diagnostics;
+using System.IO;
+using System.ComponentModel;
 using System.Windows.Markup;
 using HelpMe_4._0;
 
@@ -35,17 +37,24 @@ namespace HelpMe_4._0
 			// launches nothing.
 			if (MessageBox.Show(messageBoxText, caption, button, icon) == MessageBoxResult.Yes) {
 				//This part will only be executed if the user clicks "Yes" on the message box
-				ProcessStartInfo info = new ProcessStartInfo("Files\\Power Points\\Toshiba-Recovery.ppsx");
-				// The path is relative, so it resolves against the process's current working
-				// directory, which is not always the executable's folder. On .NET Framework,
+				ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\Toshiba-Recovery.ppsx"));
+				// The path is resolved against the executable's folder, whatever the current
+				// working directory. On .NET Framework,
 				// UseShellExecute defaults to true, so the .ppsx opens in whatever program the
 				// shell associates with that extension.
 				Process pro = new Process();
 				pro.StartInfo = info;
 				// Start returns once the viewer is launched, and the handler does not wait for the
 				// slideshow to end. A missing file or an extension with no associated program
-				// makes Start throw Win32Exception out of this handler.
-				pro.Start();
+				// makes Start throw Win32Exception, whose message is shown.
+				try
+				{
+					pro.Start();
+				}
+				catch (Win32Exception exp)
+				{
+					MessageBox.Show(exp.Message);
+				}
 			}
 		}
 		
@@ -91,10 +100,17 @@ namespace HelpMe_4._0
 			if (MessageBox.Show(messageBoxText, caption, button, icon) ==
 				MessageBoxResult.Yes) {
 				//This part will only be executed if the user clicks "Yes" on the message box
-				ProcessStartInfo info = new ProcessStartInfo("Files\\Power Points\\Dell-Recovery.ppsx");
+				ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\Dell-Recovery.ppsx"));
 				Process pro = new Process();
 				pro.StartInfo = info;
-				pro.Start();
+				try
+				{
+					pro.Start();
+				}
+				catch (Win32Exception exp)
+				{
+					MessageBox.Show(exp.Message);
+				}
 			}
 		}
 		
@@ -137,15 +153,22 @@ namespace HelpMe_4._0
 			MessageBoxButton button = MessageBoxButton.YesNo;
 			MessageBoxImage icon = MessageBoxImage.Exclamation;
 			
-			// The slideshow file name here must match a file under Files\Power Points relative to
-			// the working directory. Otherwise Start throws.
+			// The slideshow file name here must match a file under Files\Power Points in the
+			// executable's folder. Otherwise Start throws and its message is shown.
 			if (MessageBox.Show(messageBoxText, caption, button, icon) ==
 				MessageBoxResult.Yes) {
 				//This part will only be executed if the user clicks "Yes" on the message box
-				ProcessStartInfo info = new ProcessStartInfo("Files\\Power Points\\Asus-Recovery.ppsx");
+				ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\Asus-Recovery.ppsx"));
 				Process pro = new Process();
 				pro.StartInfo = info;
-				pro.Start();
+				try
+				{
+					pro.Start();
+				}
+				catch (Win32Exception exp)
+				{
+					MessageBox.Show(exp.Message);
+				}
 			}
 		}
 		
@@ -159,10 +182,17 @@ namespace HelpMe_4._0
 			if (MessageBox.Show(messageBoxText, caption, button, icon) ==
 				MessageBoxResult.Yes) {
 				//This part will only be executed if the user clicks "Yes" on the message box
-				ProcessStartInfo info = new ProcessStartInfo("Files\\Power Points\\Sony-Recovery.ppsx");
+				ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\Sony-Recovery.ppsx"));
 				Process pro = new Process();
 				pro.StartInfo = info;
-				pro.Start();
+				try
+				{
+					pro.Start();
+				}
+				catch (Win32Exception exp)
+				{
+					MessageBox.Show(exp.Message);
+				}
 			}
 		}
 		
@@ -211,10 +241,17 @@ namespace HelpMe_4._0
 			if (MessageBox.Show(messageBoxText, caption, button, icon) ==
 				MessageBoxResult.Yes) {
 				//This part will only be executed if the user clicks "Yes" on the message box
-				ProcessStartInfo info = new ProcessStartInfo("Files\\Power Points\\Samsung-Recovery.ppsx");
+				ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\Samsung-Recovery.ppsx"));
 				Process pro = new Process();
 				pro.StartInfo = info;
-				pro.Start();
+				try
+				{
+					pro.Start();
+				}
+				catch (Win32Exception exp)
+				{
+					MessageBox.Show(exp.Message);
+				}
 			}
 		}
 		
@@ -228,10 +265,17 @@ namespace HelpMe_4._0
 			if (MessageBox.Show(messageBoxText, caption, button, icon) ==
 				MessageBoxResult.Yes) {
 				//This part will only be executed if the user clicks "Yes" on the message box
-				ProcessStartInfo info = new ProcessStartInfo("Files\\Power Points\\MSI-Recovery.ppsx");
+				ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\MSI-Recovery.ppsx"));
 				Process pro = new Process();
 				pro.StartInfo = info;
-				pro.Start();
+				try
+				{
+					pro.Start();
+				}
+				catch (Win32Exception exp)
+				{
+					MessageBox.Show(exp.Message);
+				}
 			}
 		}
 		

@@ -6,6 +6,7 @@ namespace HelpMe_4._0
     using System.Windows.Controls;
     using System.Windows.Navigation;
     using System.IO;
+    using System.ComponentModel;
 
     /// <summary>
     /// Interaction logic for TechHelper.xaml
@@ -46,14 +47,23 @@ namespace HelpMe_4._0
             // nothing.
             if (result == System.Windows.MessageBoxResult.Yes)
             {
-                // The batch file path is relative to the working directory, not to the
-                // executable's folder.
-                ProcessStartInfo info = new ProcessStartInfo("Files\\NetworkReset.bat");
-                Process proc = new Process();
-                proc.StartInfo = info;
-                // Starts the batch file and returns at once; its exit code and output are not
-                // checked.
-                proc.Start();
+                // The batch file path is resolved against the executable's folder, not the
+                // working directory.
+                ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\NetworkReset.bat"));
+                using (Process proc = new Process())
+                {
+                    proc.StartInfo = info;
+                    // Starts the batch file and returns at once; its exit code and output are not
+                    // checked.
+                    try
+                    {
+                        proc.Start();
+                    }
+                    catch (Win32Exception exp)
+                    {
+                        MessageBox.Show(exp.Message);
+                    }
+                }
             }
             else
             {

@@ -4,6 +4,8 @@ using System.Windows;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Diagnostics;
+using System.IO;
+using System.ComponentModel;
 using System.Windows.Threading;
 using System.Runtime.CompilerServices;
 
@@ -34,12 +36,19 @@ namespace HelpMe_4._0
         }
         private void InternetSetting_Click(object sender, RoutedEventArgs e)
         {
-            // The relative path resolves against the current working directory, and the shell
-            // opens it with whatever program is registered for .pdf files.
-            ProcessStartInfo newProcess = new ProcessStartInfo("Files\\PDF\\InternetSetting.pdf");
+            // The path resolves against the executable's folder, and the shell opens it with
+            // whatever program is registered for .pdf files.
+            ProcessStartInfo newProcess = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\PDF\\InternetSetting.pdf"));
             Process myProcess = new Process();
             myProcess.StartInfo = newProcess;
-            myProcess.Start();
+            try
+            {
+                myProcess.Start();
+            }
+            catch (Win32Exception exp)
+            {
+                MessageBox.Show(exp.Message);
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.ComponentModel;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
@@ -118,10 +119,17 @@ namespace HelpMe_4._0
 
                 if (MessageBox.Show(messageBoxText, caption, button, icon) == MessageBoxResult.Yes)
                 {
-                    ProcessStartInfo startInfo = new ProcessStartInfo(@"Files\disableservices.bat");
+                    ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Files\disableservices.bat"));
                     Process processRun = new Process();
                     processRun.StartInfo = startInfo;
-                    processRun.Start();
+                    try
+                    {
+                        processRun.Start();
+                    }
+                    catch (Win32Exception exp)
+                    {
+                        MessageBox.Show(exp.Message);
+                    }
                 }
                 else
                 {
