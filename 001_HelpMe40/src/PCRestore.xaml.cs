@@ -39,9 +39,8 @@ namespace HelpMe_4._0
 				//This part will only be executed if the user clicks "Yes" on the message box
 				ProcessStartInfo info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files\\Power Points\\Toshiba-Recovery.ppsx"));
 				// The path is resolved against the executable's folder, whatever the current
-				// working directory. On .NET Framework,
-				// UseShellExecute defaults to true, so the .ppsx opens in whatever program the
-				// shell associates with that extension.
+				// working directory. On .NET Framework, UseShellExecute defaults to true, so the
+				// .ppsx opens in whatever program the shell associates with that extension.
 				Process pro = new Process();
 				pro.StartInfo = info;
 				// Start returns once the viewer is launched, and the handler does not wait for the
