@@ -421,7 +421,7 @@ namespace TeltaTia.JalteTo.LicenseManager.Protector
         internal void LoadFromLicenseFile(LicenseFile licenseFile)
         {
             this.licenseFile = licenseFile;
-            this.FromXmlString(licenseFile.O7N6o5GsC().OuterXml);
+            this.FromXmlString(licenseFile.GetXmlDocument().OuterXml);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -40,7 +40,7 @@ namespace TeltaTia.JalteTo.LicenseManager.Protector
             this.document.Save(fileName);
         }
 
-        internal XmlDocument O7N6o5GsC()
+        internal XmlDocument GetXmlDocument()
         {
             if (this.document == null)
             {

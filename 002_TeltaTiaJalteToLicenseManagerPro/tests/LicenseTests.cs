@@ -38,7 +38,7 @@ namespace TeltaTia.JalteTo.LicenseManager.Tests
             saved.Save(path);
             try
             {
-                Assert.Equal(xml, new LicenseFile(path).O7N6o5GsC().OuterXml);
+                Assert.Equal(xml, new LicenseFile(path).GetXmlDocument().OuterXml);
             }
             finally
             {
