@@ -88,9 +88,9 @@ namespace HelpMe_4._0
                     startInfo.FileName = "appwiz.cpl";
 
 
-                    Process iexplore = Process.Start(startInfo);
-                    iexplore.EnableRaisingEvents = true;
-                    iexplore.Exited += new EventHandler(ProcessDone);
+                    Process program = Process.Start(startInfo);
+                    program.EnableRaisingEvents = true;
+                    program.Exited += new EventHandler(ProcessDone);
                 }
             }
             else
@@ -170,9 +170,9 @@ namespace HelpMe_4._0
             startInfo.FileName = "cleanmgr.exe";
 
 
-            Process iexplore = Process.Start(startInfo);
-            iexplore.EnableRaisingEvents = true;
-            iexplore.Exited += new EventHandler(ProcessDone);
+            Process program = Process.Start(startInfo);
+            program.EnableRaisingEvents = true;
+            program.Exited += new EventHandler(ProcessDone);
         }
 
  
